@@ -106,9 +106,9 @@ namespace Weight_Loss_Calculator {
         private double Convert_cm_To_foot() {
             double cm = 0;
             try {
-                // Truncating this later gives whole feet. For example, 180 cm becomes 5.94, which
+                // Truncating this later gives whole feet. For example, 180 cm becomes 5.905, which
                 // is shown as 5.
-                cm = Double.Parse(tbCM.Text) * 0.033;
+                cm = Double.Parse(tbCM.Text) / 30.48;
             } catch (Exception) {
             }
             return cm;
