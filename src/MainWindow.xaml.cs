@@ -159,6 +159,10 @@ namespace Weight_Loss_Calculator {
         }
 
         private void tbFoot_LostFocus(object sender, RoutedEventArgs e) {
+            // Tabbing through empty boxes leaves the centimetre box as it is, rather than writing 0.
+            if (tbFoot.Text == "" && tbInch.Text == "") {
+                return;
+            }
             try {
                 // Feet and inches are combined and then truncated. For example, 5 ft 11 in gives
                 // 152.4 + 27.94 = 180.34, shown as 180.
@@ -168,6 +172,9 @@ namespace Weight_Loss_Calculator {
         }
 
         private void tbInch_LostFocus(object sender, RoutedEventArgs e) {
+            if (tbFoot.Text == "" && tbInch.Text == "") {
+                return;
+            }
             try {
                 // Uses the same combined total as the feet box, so editing either field gives the
                 // same centimetre value.
@@ -177,26 +184,38 @@ namespace Weight_Loss_Calculator {
         }
 
         private void tbCM_LostFocus(object sender, RoutedEventArgs e) {
+            if (tbCM.Text == "") {
+                return;
+            }
             try {
                 // Rewrites both the feet and inch boxes from the centimetre value. An empty
-                // centimetre box sets both to 0.
-                tbFoot.Text = ((int)(Convert_cm_To_foot())).ToString();
+                // centimetre box leaves both as they are.
                 // Rounds up. For example, 10.87 is shown as 11, so 180 cm displays as 5 ft 11 in.
-                tbInch.Text = Math.Ceiling(Convert_cm_To_in()).ToString();
+                // Twelve inches carry into the feet, so 181 cm displays as 6 ft 0 in.
+                double inches = Math.Ceiling(Convert_cm_To_in());
+                tbFoot.Text = ((int)(Convert_cm_To_foot()) + (int)inches / 12).ToString();
+                tbInch.Text = (inches % 12).ToString();
             } catch (Exception) {
             }
         }
 
         private void tbPound_LostFocus(object sender, RoutedEventArgs e) {
+            if (tbPound.Text == "") {
+                return;
+            }
             try {
-                // Truncates to whole kilograms, because the kilogram box must hold digits only to
-                // pass its own input filter.
-                tbKG.Text = ((int)(Convert_lb_To_kg())).ToString();
+                // Rounds to whole kilograms, because the kilogram box must hold digits only to
+                // pass its own input filter. Rounding keeps a typed weight through the round trip:
+                // 80 kg gives 176 lb, and 176 lb gives 79.9, shown as 80.
+                tbKG.Text = ((int)Math.Round(Convert_lb_To_kg())).ToString();
             } catch (Exception) {
             }
         }
 
         private void tbKG_LostFocus(object sender, RoutedEventArgs e) {
+            if (tbKG.Text == "") {
+                return;
+            }
             try {
                 // Truncates to whole pounds. For example, 80 kg gives 176.4, shown as 176.
                 tbPound.Text = ((int)(Convert_kg_To_lb())).ToString();
