@@ -65,22 +65,9 @@ namespace Weight_Loss_Calculator {
         /// </summary>
         private double Convert_lb_To_kg() {
             // Stays 0 when the textbox is empty or unparsable, because the exception is swallowed.
-            double lb = 0;
-            try {
-                lb = (Double.Parse(tbPound.Text) * 0.454);
-            } catch (Exception) {
-            }
-            return lb;
-        }
-
-
-        /// <summary>
-        /// Converts the kilogram textbox to pounds 
-        /// </summary>
-        private double Convert_kg_To_lb() {
             double kg = 0;
             try {
-                kg = (Double.Parse(tbKG.Text) * 2.205);
+                kg = (Double.Parse(tbPound.Text) * 0.454);
             } catch (Exception) {
             }
             return kg;
@@ -88,15 +75,28 @@ namespace Weight_Loss_Calculator {
 
 
         /// <summary>
+        /// Converts the kilogram textbox to pounds 
+        /// </summary>
+        private double Convert_kg_To_lb() {
+            double lb = 0;
+            try {
+                lb = (Double.Parse(tbKG.Text) * 2.205);
+            } catch (Exception) {
+            }
+            return lb;
+        }
+
+
+        /// <summary>
         /// Converts the feet textbox to centimeters 
         /// </summary>
         private double Convert_ft_To_cm() {
-            double ft = 0;
+            double cm = 0;
             try {
-                ft = (Double.Parse(tbFoot.Text) * 30.48);
+                cm = (Double.Parse(tbFoot.Text) * 30.48);
             } catch (Exception) {
             }
-            return ft;
+            return cm;
         }
 
 
@@ -104,14 +104,14 @@ namespace Weight_Loss_Calculator {
         /// Converts the centimeters textbox back to feet
         /// </summary>
         private double Convert_cm_To_foot() {
-            double cm = 0;
+            double ft = 0;
             try {
                 // Truncating this later gives whole feet. For example, 180 cm becomes 5.905, which
                 // is shown as 5.
-                cm = Double.Parse(tbCM.Text) / 30.48;
+                ft = Double.Parse(tbCM.Text) / 30.48;
             } catch (Exception) {
             }
-            return cm;
+            return ft;
         }
 
 
@@ -120,38 +120,38 @@ namespace Weight_Loss_Calculator {
         /// </summary>
         private double Convert_in_To_cm() {
             // An empty inch box adds 0, so feet alone still produce centimetres.
-            double ft = 0;
-            try {
-                ft = (Double.Parse(tbInch.Text) * 2.54);
-            } catch (Exception) {
-            }
-            return ft;
-        }
-
-        /// <summary>
-        /// Converts the centimeters textbox back to inches
-        /// </summary>
-        private double Convert_cm_To_in() {
             double cm = 0;
             try {
-                // Takes the fractional part of the height in feet and turns it into inches. For
-                // example, 180 cm is 5.905 ft, giving 0.905 * 12 = 10.87 inches.
-                cm = (Double.Parse(tbCM.Text) / 30.48 - (int)(Int32.Parse(tbCM.Text) / 30.48)) * 12;
+                cm = (Double.Parse(tbInch.Text) * 2.54);
             } catch (Exception) {
             }
             return cm;
         }
 
         /// <summary>
+        /// Converts the centimeters textbox back to inches
+        /// </summary>
+        private double Convert_cm_To_in() {
+            double inches = 0;
+            try {
+                // Takes the fractional part of the height in feet and turns it into inches. For
+                // example, 180 cm is 5.905 ft, giving 0.905 * 12 = 10.87 inches.
+                inches = (Double.Parse(tbCM.Text) / 30.48 - (int)(Int32.Parse(tbCM.Text) / 30.48)) * 12;
+            } catch (Exception) {
+            }
+            return inches;
+        }
+
+        /// <summary>
         /// Converts the foot textbox to inches
         /// </summary>
         private double Convert_ft_To_in() {
-            double ft = 0;
+            double inches = 0;
             try {
-                ft = (Double.Parse(tbFoot.Text) * 12);
+                inches = (Double.Parse(tbFoot.Text) * 12);
             } catch (Exception) {
             }
-            return ft;
+            return inches;
         }
 
         public MainWindow() {
